@@ -1,0 +1,9 @@
+using System;
+
+namespace GooglePlayGames
+{
+    /// <summary>
+    /// Takes an id and a progress value. The callback gets a bool result.
+    /// </summary>
+    internal delegate void ReportProgress(string id, double progress, Action<bool> callback);
+}
