@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Chase behaviour of an animal; the AI switches turn it on and off.
+/// </summary>
+public class NevMesh : MonoBehaviour
+{
+}
