@@ -187,9 +187,7 @@ public class TimerClass5 : MonoBehaviour
 
 			// Keeps the timer above zero so the loss branch stays closed after a win.
 			myTimer = 1.0f;
-			// The saved key starts with a space, so only code that reads this exact string will
-			// find it.
-			PlayerPrefs.SetInt(" Level6Completed", 1);
+			PlayerPrefs.SetInt("Level6Completed", 1);
 			MissionComplete_bool = true;
 			player.SetActive(false);
 			GUI.DrawTexture(new Rect(Screen.width*0,Screen.height *0,Screen.width,Screen.height),missioncomplete);
