@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -56,16 +55,18 @@ public abstract class SceneTest
         return Engine.Log.Count(l => l == line);
     }
 
+    /// <summary>
+    /// The scripts' static fields as a new process has them, taken before any test plays.
+    /// </summary>
+    static readonly (FieldInfo field, object value)[] FreshStatics = typeof(Menucomplete).Assembly.GetTypes()
+        .Where(type => !type.ContainsGenericParameters)
+        .SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(field => !field.IsLiteral && !field.IsInitOnly)
+        .Select(field => (field, field.GetValue(null)))
+        .ToArray();
+
     static void ResetScriptStatics()
     {
-        foreach (Type type in typeof(Menucomplete).Assembly.GetTypes())
-        {
-            if (type.IsDefined(typeof(CompilerGeneratedAttribute)) || type.ContainsGenericParameters) continue;
-            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-            {
-                if (!field.IsLiteral && !field.IsInitOnly) field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-            }
-            if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
-        }
+        foreach ((FieldInfo field, object value) in FreshStatics) field.SetValue(null, value);
     }
 }
