@@ -11,6 +11,11 @@ public class LevelControllerTests : SceneTest
 {
     const string InScene4 = "set Application.loadedLevel 4 wait 0.02 ";
 
+    public static readonly TheoryData<string> WithPauseMenu = new TheoryData<string>
+    {
+        "TimerClass1", "TimerClass2", "TimerClass3", "TimerClass5", "TimerClass6", "TimerClass7", "TimerClass8", "TimerClass9", "TimerClass11",
+    };
+
     static int Ads()
     {
         return Engine.Log.Count(l => l.StartsWith("ad shown"));
@@ -47,15 +52,7 @@ public class LevelControllerTests : SceneTest
     }
 
     [Theory]
-    [InlineData("TimerClass1")]
-    [InlineData("TimerClass2")]
-    [InlineData("TimerClass3")]
-    [InlineData("TimerClass5")]
-    [InlineData("TimerClass6")]
-    [InlineData("TimerClass7")]
-    [InlineData("TimerClass8")]
-    [InlineData("TimerClass9")]
-    [InlineData("TimerClass11")]
+    [MemberData(nameof(WithPauseMenu))]
     public void PauseStopsTimeWithOneAdAndResumesOrLeavesForTheMenu(string controller)
     {
         GameObject level = Run(controller, InScene4 + "key Escape");
@@ -79,15 +76,7 @@ public class LevelControllerTests : SceneTest
     }
 
     [Theory]
-    [InlineData("TimerClass1")]
-    [InlineData("TimerClass2")]
-    [InlineData("TimerClass3")]
-    [InlineData("TimerClass5")]
-    [InlineData("TimerClass6")]
-    [InlineData("TimerClass7")]
-    [InlineData("TimerClass8")]
-    [InlineData("TimerClass9")]
-    [InlineData("TimerClass11")]
+    [MemberData(nameof(WithPauseMenu))]
     public void RestartFromThePauseMenuReloadsTheLevelAtNormalSpeed(string controller)
     {
         Run(controller, InScene4 + "key Escape key R");
