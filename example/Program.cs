@@ -80,7 +80,7 @@ public static class Program
         if (type == typeof(GameObject)) return new GameObject(field.Name);
         if (typeof(Component).IsAssignableFrom(type))
         {
-            return obj.GetComponents<Component>().FirstOrDefault(type.IsInstanceOfType) ?? obj.AddComponent(type);
+            return ComponentOf(obj, type) ?? obj.AddComponent(type);
         }
         return null;
     }
@@ -174,7 +174,7 @@ public static class Program
         PropertyInfo property = type.GetProperty(name.Substring(dot + 1), flags);
         if (field == null && (property == null || !property.CanWrite)) throw new ArgumentException("no field " + name);
         bool isStatic = field != null ? field.IsStatic : property.SetMethod.IsStatic;
-        object target = isStatic ? null : obj.GetComponents<Component>().FirstOrDefault(type.IsInstanceOfType);
+        object target = isStatic ? null : ComponentOf(obj, type);
         if (!isStatic && target == null) throw new ArgumentException("no " + type.Name + " on the object");
         if (field != null) field.SetValue(target, Value(value, field.FieldType));
         else property.SetValue(target, Value(value, property.PropertyType));
@@ -201,6 +201,11 @@ public static class Program
     static float Number(string value)
     {
         return (float)Value(value, typeof(float));
+    }
+
+    static Component ComponentOf(GameObject obj, Type type)
+    {
+        return obj.GetComponents<Component>().FirstOrDefault(type.IsInstanceOfType);
     }
 
     static Type TypeNamed(string name)
