@@ -240,10 +240,13 @@ public static class Program
             output.WriteLine("  " + Show(component.GetType().Name, component) + ": " + string.Join(", ", fields));
         }
         InvEquipment equipment = obj.GetComponent<InvEquipment>();
-        foreach (InvBaseItem.Slot slot in Enum.GetValues<InvBaseItem.Slot>())
+        if (equipment != null)
         {
-            InvGameItem item = equipment == null ? null : equipment.GetItem(slot);
-            if (item != null) output.WriteLine("  equipped in " + slot + ": " + item.name + ", " + item.quality + ", level " + item.itemLevel);
+            foreach (InvBaseItem.Slot slot in Enum.GetValues<InvBaseItem.Slot>())
+            {
+                InvGameItem item = equipment.GetItem(slot);
+                if (item != null) output.WriteLine("  equipped in " + slot + ": " + item.name + ", " + item.quality + ", level " + item.itemLevel);
+            }
         }
         return log.Count;
     }
