@@ -66,11 +66,11 @@ public class TimerClass0 : MonoBehaviour
         // recomputed every frame.
         if(Score.isPausee == false)
         myTimer -= Time.deltaTime;
+        if (myTimer < 0) myTimer = 0;
         isInMyTimer = true;
 
         // Minutes and seconds come from the whole part of myTimer, the fraction from hundredths:
-        // 75.42 gives 1, 15 and 42. The cast truncates toward zero, so a slightly negative timer
-        // still shows 00:00:00.
+        // 75.42 gives 1, 15 and 42. The timer stops at zero, so once time is out it shows 00:00:00.
         minutes = (int)myTimer / 60;
         seconds = (int)myTimer % 60;
         fraction = (int)(myTimer * 100) % 100;
