@@ -154,6 +154,7 @@ public class TimerClass2 : MonoBehaviour
             if(GUI.Button(new Rect(Screen.width * .38f, Screen.height * .74f, 
                 Screen.width * .26f, Screen.height * .11f), string.Empty, guiSkin.customStyles[9])||Input.GetKeyDown(KeyCode.M))
             {
+                Time.timeScale = 1;
                 Application.LoadLevel(0);
             }
 

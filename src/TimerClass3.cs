@@ -178,7 +178,7 @@ public class TimerClass3 : MonoBehaviour
 			}
 			if(GUI.Button(new Rect(Screen.width*0.38f,Screen.height *0.74f,Screen.width*0.26f,Screen.height*0.11f),string.Empty, guiSkin.customStyles[9]) || Input.GetKeyDown(KeyCode.M))
 			{
-				// Leaves timeScale at 0, unlike restart and resume.
+				Time.timeScale = 1;
 				Application.LoadLevel(0);
 			}
 

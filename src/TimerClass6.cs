@@ -143,7 +143,7 @@ public AdmobMIRETRA_Interstitial x;
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.38f, Screen.height * 0.74f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9])|| Input.GetKeyDown(KeyCode.M))
                 {
-                    // Leaves Time.timeScale at 0 when the menu scene loads.
+                    Time.timeScale = 1;
                     Application.LoadLevel(0);
                 }
         }

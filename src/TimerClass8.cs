@@ -119,8 +119,7 @@ public AdmobMIRETRA_Interstitial x;
             GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0, Screen.width, Screen.height), pas);
             if (GUI.Button(new Rect(Screen.width * 0.38f, Screen.height * 0.4f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[10])|| Input.GetKeyDown(KeyCode.R))
             {
-                    // timeScale is set back to 1 before the reload; the menu button does not do
-                    // this.
+                    // timeScale is set back to 1 before the reload, as the menu button does too.
                     Time.timeScale = 1;
                 isPausee = false;
                 Application.LoadLevel(Application.loadedLevel);
@@ -132,6 +131,7 @@ public AdmobMIRETRA_Interstitial x;
             }
             if (GUI.Button(new Rect(Screen.width * 0.38f, Screen.height * 0.74f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9])|| Input.GetKeyDown(KeyCode.M))
             {
+                Time.timeScale = 1;
                 Application.LoadLevel(0);
             }
         }

@@ -135,6 +135,7 @@ public class TimerClass9 : MonoBehaviour {
 				Time.timeScale = 1f;
 			}
 			if (GUI.Button (new Rect (Screen.width * 0.38f, Screen.height * 0.74f, Screen.width * 0.26f, Screen.height * 0.11f), string.Empty, guiSkin.customStyles [9]) || Input.GetKeyDown (KeyCode.M)) {
+				Time.timeScale = 1f;
 				Application.LoadLevel (0);
 			}
 		}

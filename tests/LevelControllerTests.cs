@@ -73,6 +73,7 @@ public class LevelControllerTests : SceneTest
 
         Play(level, "click 0.51 0.795");
         Assert.Equal("LoadLevel 0", Engine.Log.Last());
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Theory]
@@ -101,6 +102,7 @@ public class LevelControllerTests : SceneTest
 
         Play(level, "wait 1.5");
         Assert.True(Drew("levelfail") && Drew("style 10") && Drew("style 9"));
+        Assert.DoesNotContain(Engine.Drawn, d => d.kind == "label" && d.text.Contains('-'));
         Assert.Equal(ads, Ads());
 
         Play(level, "click " + restart);

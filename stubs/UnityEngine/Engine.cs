@@ -22,7 +22,8 @@ namespace UnityEngine
 
         /// <summary>
         /// What the scripts asked of the engine, in order: levels, quitting, URLs, ads, sign-in,
-        /// achievements, screenshots, the activity indicator, the volume, warnings and prints.
+        /// achievements, screenshots, the activity indicator, the volume, the time scale, warnings
+        /// and prints.
         /// </summary>
         public static List<string> Log { get; private set; }
 

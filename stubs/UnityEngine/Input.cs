@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's input, time and screen: the host presses keys and runs frames
-// through the player loop (Engine.cs).
+// through the player loop (Engine.cs); a change of the time scale goes to the engine's log.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -43,7 +43,16 @@ namespace UnityEngine
         /// </summary>
         public static float deltaTime { get; internal set; }
 
-        public static float timeScale { get; set; }
+        static float scale;
+
+        /// <summary>
+        /// Each change is recorded in the engine's log.
+        /// </summary>
+        public static float timeScale
+        {
+            get { return scale; }
+            set { scale = value; Engine.Record("Time.timeScale " + value); }
+        }
 
         static Time()
         {
@@ -53,7 +62,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             deltaTime = 0;
-            timeScale = 1;
+            scale = 1;
         }
     }
 
