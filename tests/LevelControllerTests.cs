@@ -26,7 +26,7 @@ public class LevelControllerTests : SceneTest
     [InlineData("TimerClass1", "set Status5.died 2", true, "click 0.51 0.485", "Level2Completed", "LevelSel2", 2, "Small", "LoadLevel 5", 1)]
     [InlineData("TimerClass2", "set Status5.died 10", true, "click 0.51 0.485", "Level3Completed", "LevelSel3", 3, "Small", "LoadLevel 5", 1)]
     [InlineData("TimerClass3", "set Status5.died 1 set TimerClass3.enemyLength 5", true, "click 0.51 0.485", "Level3Completed", null, 0, "Large", "LoadLevel animation", 1)]
-    [InlineData("TimerClass4", "set Status5.died 1 set TimerClass4.enemyLength 2", true, "click 0.53 0.655 set TimerClass4.enemyLength 3 wait 2 click 0.53 0.655", "Level4Completed", "LevelSel4", 4, "Large", "LoadLevel 5", 0)]
+    [InlineData("TimerClass4", "set Status5.died 1 set TimerClass4.enemyLength 2", true, "click 0.53 0.655 click 0.53 0.655", "Level4Completed", "LevelSel4", 4, "Large", "LoadLevel 5", 0)]
     [InlineData("TimerClass5", "set Status5.died 1 set TimerClass5.enemyLength 4", true, "click 0.51 0.485", "Level6Completed", "LevelSel6", 6, "Large", "LoadLevel 5", 1)]
     [InlineData("TimerClass6", "set Status5.died 1 set TimerClass6.enemyLength 10", true, "click 0.51 0.485", "Level7Completed", null, 0, "Large", "LoadLevel 5", 1)]
     [InlineData("TimerClass7", "set Status5.died 1 set TimerClass7.enemyLength 5", true, "click 0.51 0.485", "Level8Completed", "LevelSel8", 8, "Large", "LoadLevel 5", 1)]

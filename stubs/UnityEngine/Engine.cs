@@ -69,7 +69,8 @@ namespace UnityEngine
         /// <summary>
         /// One frame of this many seconds: Awake and Start for the scripts that have not had them,
         /// Update on enabled scripts of active objects, the Invoke'd methods whose time has come, then
-        /// one OnGUI pass. The click and the keys that went down are used up.
+        /// one OnGUI pass, or with a click two: a Layout pass without it, then the pass that delivers
+        /// it. The click and the keys that went down are used up.
         /// </summary>
         public static void Frame(float seconds)
         {
@@ -97,13 +98,23 @@ namespace UnityEngine
             {
                 Call(invocation.script, invocation.method);
             }
+            // As in Unity, an input event's OnGUI pass comes after a Layout pass, which has no click.
+            (float x, float y)? pending = click;
+            click = null;
+            if (pending != null) GuiPass();
+            click = pending;
+            GuiPass();
+            click = null;
+            Input.down.Clear();
+        }
+
+        static void GuiPass()
+        {
             Drawn = new List<Drawing>();
             foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled))
             {
                 Call(script, "OnGUI");
             }
-            click = null;
-            Input.down.Clear();
         }
 
         /// <summary>
