@@ -76,6 +76,8 @@ void Awake()
 			// when pressed.
 			Social.localUser.Authenticate (success => {});
 			first = true; 
+			// The music has its own switch, so the sound switch's listener volume does not reach it.
+			music.ignoreListenerVolume = true;
 			// Both flags are normalized here. Anything other than "False", including a missing
 			// key, is stored as "True", so later code only has to compare against these two
 			// strings.
@@ -83,6 +85,7 @@ void Awake()
                                
 						PlayerPrefs.SetString("MusicOn", "False");
 						PlayerPrefs.Save ();
+						music.mute = true;
 
 				}
                 else
@@ -162,7 +165,7 @@ void Awake()
 
 													PlayerPrefs.SetString ("MusicOn", "True");
 														
-														AudioListener.volume = 1;
+														music.mute = false;
 
 												PlayerPrefs.Save ();
 									
@@ -187,7 +190,7 @@ void Awake()
 
                             PlayerPrefs.SetString("MusicOn", "False");
                                
-                                AudioListener.volume = 0;
+                                music.mute = true;
                             
                             PlayerPrefs.Save();
                         }

@@ -30,29 +30,44 @@ public class MenucompleteTests : SceneTest
         Assert.True(Social.localUser.authenticated);
     }
 
+    static bool MusicHeard(GameObject menu)
+    {
+        AudioSource music = menu.GetComponent<Menucomplete>().music;
+        return !music.mute && (music.ignoreListenerVolume || AudioListener.volume > 0);
+    }
+
     [Fact]
-    public void SettingsTogglesFlipTheirPrefAndVolumeAndBackCloses()
+    public void SettingsTogglesFlipTheirPrefAndSoundOrMusicAloneAndBackCloses()
     {
         GameObject menu = Run("Menucomplete", Settings);
         Assert.True(Drew("music_set") && Drew("style 4") && Drew("style 6"));
 
         Play(menu, MusicToggle);
         Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
-        Assert.Equal(0, AudioListener.volume);
+        Assert.False(MusicHeard(menu));
         Assert.True(Drew("style 5"));
 
         Play(menu, SoundToggle);
         Assert.Equal("False", PlayerPrefs.GetString("SoundOn"));
+        Assert.Equal(0, AudioListener.volume);
         Assert.True(Drew("style 7"));
 
         Play(menu, SoundToggle);
         Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
         Assert.Equal(1, AudioListener.volume);
+        Assert.False(MusicHeard(menu));
         Assert.True(Drew("style 6"));
+
+        Play(menu, MusicToggle + " " + SoundToggle);
+        Assert.True(MusicHeard(menu));
 
         Play(menu, Back);
         Assert.False(Drew("music_set"));
         Assert.True(Drew("style 1"));
+
+        Restart();
+        PlayerPrefs.SetString("MusicOn", "False");
+        Assert.False(MusicHeard(Run("Menucomplete", "wait 0.02")));
     }
 
     [Theory]

@@ -48,6 +48,12 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
+        public bool mute;
+
+        /// <summary>
+        /// Whether AudioListener.volume leaves this source's loudness alone.
+        /// </summary>
+        public bool ignoreListenerVolume;
     }
 
     [AttributeUsage(AttributeTargets.Class)]
