@@ -58,7 +58,8 @@ public class TimerClass4 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Each frame at two kills queues another lateaye; the repeats only set next again.
+		// Each frame at two kills queues another lateaye; the repeats only set next again, until
+		// the objective screen has replaced the win screen.
 		if(enemyLength == 2)
 		{
 			Invoke("lateaye",2f);	
@@ -186,7 +187,8 @@ public class TimerClass4 : MonoBehaviour
 	}
 	void lateaye()
 	{
-		next = true;
+		if(!level_second)
+			next = true;
 	}
 
 	void Load()

@@ -43,7 +43,10 @@ public class LevelControllerTests : SceneTest
         Assert.True(Drew("missioncomplete"));
         Assert.Equal(1, PlayerPrefs.GetInt(completed));
 
-        Play(level, next + " wait 2");
+        Play(level, next + " wait 0.5");
+        Assert.False(Drew("objective_level2") && Drew("missioncomplete"));
+
+        Play(level, "wait 1.5");
         Assert.Equal(0, Status5.died);
         if (levelSel != null) Assert.Equal(stage, PlayerPrefs.GetInt(levelSel));
         if (indicator != null) Assert.Contains("activity indicator " + indicator, Engine.Log);
