@@ -687,7 +687,7 @@ void Awake()
 							if (Started6 == 8)
 							{
 			         
-									if (GUI.Button (new Rect (Screen.width * 0.612f, Screen.height* 0.165f, Screen.width * 0.07f, Screen.height * 0.18f), string.Empty, guiSkin.customStyles [19])) 
+									if (GUI.Button (new Rect (Screen.width * 0.885f, Screen.height* 0.19f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) 
 									{
 											start7= true;
 											start =false;

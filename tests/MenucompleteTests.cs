@@ -134,7 +134,7 @@ public class MenucompleteTests : SceneTest
     [InlineData(5, "0.54 0.685")]
     [InlineData(6, "0.675 0.335")]
     [InlineData(7, "0.835 0.632")]
-    [InlineData(8, "0.647 0.255")]
+    [InlineData(8, "0.91 0.25")]
     public void AnUnlockedPinSelectsItsStageAndPlayLoadsIt(int stage, string pin)
     {
         PlayerPrefs.SetInt("LevelSel" + stage, stage);
