@@ -403,23 +403,23 @@ void Awake()
 							// LevelSelN holds N once stage N is unlocked. Any other value,
 							// including the 0 that GetInt returns for a missing key, keeps that
 							// stage locked. Example: LevelSel3 == 3 unlocks the third map pin.
-							int Started = PlayerPrefs.GetInt ("LevelSel2");
+							int levelSel2 = PlayerPrefs.GetInt ("LevelSel2");
 			                  
-							int Started1 = PlayerPrefs.GetInt ("LevelSel3");
+							int levelSel3 = PlayerPrefs.GetInt ("LevelSel3");
 
-							int Started2 = PlayerPrefs.GetInt ("LevelSel4");
+							int levelSel4 = PlayerPrefs.GetInt ("LevelSel4");
 
-							int Started3 = PlayerPrefs.GetInt ("LevelSel5");
+							int levelSel5 = PlayerPrefs.GetInt ("LevelSel5");
 
-							int Started4 = PlayerPrefs.GetInt ("LevelSel6");
+							int levelSel6 = PlayerPrefs.GetInt ("LevelSel6");
 
-							int Started5 = PlayerPrefs.GetInt ("LevelSel7");
+							int levelSel7 = PlayerPrefs.GetInt ("LevelSel7");
 
-							int Started6 = PlayerPrefs.GetInt ("LevelSel8");
+							int levelSel8 = PlayerPrefs.GetInt ("LevelSel8");
 
 							// A locked pin only raises the locked message. The unlocked pin for
 							// the same stage is drawn further down with another style.
-							if (Started != 2) 
+							if (levelSel2 != 2) 
 							{
 
 									if (GUI.Button (new Rect (Screen.width * 0.105f, Screen.height* 0.21f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [17])) 
@@ -432,7 +432,7 @@ void Awake()
 
 							
 
-							if (Started1 != 3) 
+							if (levelSel3 != 3) 
 							{
 
 									if (GUI.Button (new Rect (Screen.width * 0.25f, Screen.height* 0.515f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [17])) 
@@ -445,7 +445,7 @@ void Awake()
 							
 							}
 
-							if (Started2 != 4) 
+							if (levelSel4 != 4) 
 							{ 
 
 									if (GUI.Button (new Rect (Screen.width * 0.395f, Screen.height* 0.165f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [17])) 
@@ -461,7 +461,7 @@ void Awake()
 							
 							}
 
-							if (Started3 != 5) 
+							if (levelSel5 != 5) 
 							{
 
 									if (GUI.Button (new Rect (Screen.width * 0.515f, Screen.height* 0.625f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [17])) 
@@ -475,7 +475,7 @@ void Awake()
 							
 							}
 
-							if (Started4 != 6) 
+							if (levelSel6 != 6) 
 							{
 
 									if (GUI.Button (new Rect (Screen.width * 0.65f, Screen.height* 0.275f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [17])) 
@@ -489,7 +489,7 @@ void Awake()
 							
 							}
 
-							if (Started5 != 7) 
+							if (levelSel7 != 7) 
 							{ 
 
 									if (GUI.Button (new Rect (Screen.width * 0.81f, Screen.height* 0.572f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [17])) 
@@ -504,7 +504,7 @@ void Awake()
 							
 							}
 
-							if (Started6 != 8) 
+							if (levelSel8 != 8) 
 							{
 
 									if (GUI.Button (new Rect (Screen.width * 0.885f, Screen.height* 0.19f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [17])) 
@@ -566,7 +566,7 @@ void Awake()
 							
 							
 
-							if (Started == 2)
+							if (levelSel2 == 2)
 							{
 
 									if (GUI.Button (new Rect (Screen.width * 0.105f, Screen.height* 0.21f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) 
@@ -586,7 +586,7 @@ void Awake()
 						
 							}
 					
-							if (Started1 == 3) 
+							if (levelSel3 == 3) 
 							{
 		
 									if (GUI.Button (new Rect (Screen.width * 0.25f, Screen.height* 0.515f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) 
@@ -606,7 +606,7 @@ void Awake()
 					
 							} 
 
-							if (Started2 == 4) 
+							if (levelSel4 == 4) 
 							{
 		  
 									if (GUI.Button (new Rect (Screen.width * 0.395f, Screen.height* 0.165f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) 
@@ -626,7 +626,7 @@ void Awake()
 				
 							} 
 					
-							if (Started3 == 5) 
+							if (levelSel5 == 5) 
 							{
 		   
 									if (GUI.Button (new Rect (Screen.width * 0.515f, Screen.height* 0.625f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) 
@@ -645,7 +645,7 @@ void Awake()
 									} 
 				
 							}
-							if (Started4 == 6) 
+							if (levelSel6 == 6) 
 							{
 		    
 									if (GUI.Button (new Rect (Screen.width * 0.65f, Screen.height* 0.275f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) 
@@ -664,7 +664,7 @@ void Awake()
 				
 							} 
 
-							if (Started5 == 7) 
+							if (levelSel7 == 7) 
 							{
 		     
 									if (GUI.Button (new Rect (Screen.width * 0.81f, Screen.height* 0.572f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19]))
@@ -684,7 +684,7 @@ void Awake()
 				
 							} 
 					
-							if (Started6 == 8)
+							if (levelSel8 == 8)
 							{
 			         
 									if (GUI.Button (new Rect (Screen.width * 0.885f, Screen.height* 0.19f, Screen.width * 0.05f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) 
