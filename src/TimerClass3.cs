@@ -147,7 +147,7 @@ public class TimerClass3 : MonoBehaviour
 					GUI.Label(new Rect(Screen.width*0.35f,Screen.height *0.3f,Screen.width*0.6f,Screen.height*0.1f),"Kill 5 Deer's by Head Shot",guiSkin.customStyles[0]);
 					// Invoke is queued on every OnGUI pass while the label shows; the first to
 					// fire hides it, so the goal text stays about four seconds.
-					Invoke("obsario",4f);
+					Invoke("hideLabel",4f);
 				}
 
 
@@ -279,7 +279,7 @@ public class TimerClass3 : MonoBehaviour
 		Load();
 	}
 
-	void obsario()
+	void hideLabel()
 	{
 		label = false;
 	}

@@ -129,7 +129,7 @@ public class TimerClass5 : MonoBehaviour
 		if(label)
 		{
 			GUI.Label(new Rect(Screen.width*0.25f,Screen.height *0.3f,Screen.width*0.6f,Screen.height*0.1f),"Kill 4 Lion's before they Attack On Deer's",guiSkin.customStyles[0]);
-			Invoke("obsario",4f);
+			Invoke("hideLabel",4f);
 		}
 		
 
@@ -246,7 +246,7 @@ public class TimerClass5 : MonoBehaviour
 		min = false;
 	}
 
-	void obsario()
+	void hideLabel()
 	{
 		label = false;
 	}

@@ -121,7 +121,7 @@ public AdmobMIRETRA_Interstitial x;
 
 					// OnGUI runs several times a frame, so this queues many calls; the label
 					// clears on the first one, about 4 seconds in.
-					Invoke("hidelabel",4f);
+					Invoke("hideLabel",4f);
 				}
         if (isPausee ) {
 				if(Pause_ad){
@@ -218,7 +218,7 @@ if (isInMyTimer)
     	Load();
 	Application.LoadLevel(Application.loadedLevel + 1);
     }
-	void hidelabel()
+	void hideLabel()
 	{
 		label=false;
 	}

@@ -114,7 +114,7 @@ public AdmobMIRETRA_Interstitial x;
 
 					// Queued on each OnGUI pass while the label shows; the first call hides it
 					// about 4 seconds in.
-					Invoke("hidelabel",4f);
+					Invoke("hideLabel",4f);
 				}
         if (isPausee ) {
 				if(Pause_ad){
@@ -215,7 +215,7 @@ public AdmobMIRETRA_Interstitial x;
     	Load();
 		Application.LoadLevel(Application.loadedLevel + 1);
     }
-	void hidelabel()
+	void hideLabel()
 	{
 		label=false;
 	}

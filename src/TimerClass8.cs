@@ -110,7 +110,7 @@ public AdmobMIRETRA_Interstitial x;
 
 					// Repeated Invoke calls are harmless; the first to run hides the mission
 					// label.
-					Invoke("hidelabel",4f);
+					Invoke("hideLabel",4f);
 				}
         if (isPausee ) {
 				if(Pause_ad){
@@ -206,7 +206,7 @@ public AdmobMIRETRA_Interstitial x;
 	// Reloads the current build index, not the next one.
 	Application.LoadLevel(Application.loadedLevel);
     }
-	void hidelabel()
+	void hideLabel()
 	{
 		label=false;
 	}

@@ -115,7 +115,7 @@ public class TimerClass9 : MonoBehaviour {
 			GUI.Label (new Rect (Screen.width * 0.35f, Screen.height * 0.30f, Screen.width * 0.6f, Screen.height * 0.1f), "Kill Only 10 Duck's in 60 Sec", guiSkin.customStyles [0]);
 		
 			// Invoke runs on scaled time, so the label stays up while the game is paused.
-			Invoke ("obsario", 3f);
+			Invoke ("hideLabel", 3f);
 		}
 		if (isPausee) {
 			// OnGUI runs several times per frame, so this flag limits the ad to once per pause.
@@ -205,7 +205,7 @@ public class TimerClass9 : MonoBehaviour {
 	}
 
 
-	void obsario()
+	void hideLabel()
 	{
 		label = false;
 	}
