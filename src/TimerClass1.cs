@@ -146,7 +146,7 @@ public class TimerClass1 : MonoBehaviour
         // while died stays at 2.
         if (Status5.died == 2)
         {
-            Invoke("lateaye", 2f);
+            Invoke("showClearPanel", 2f);
         }
 
         if (next == true) // For Countiue
@@ -191,7 +191,7 @@ public class TimerClass1 : MonoBehaviour
     {
         label = false;
     }
-    void lateaye()
+    void showClearPanel()
     {
         next = true;
     }

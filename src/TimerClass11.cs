@@ -135,10 +135,10 @@ public class TimerClass11 : MonoBehaviour
 
         }
 
-        // One kill clears this level; lateaye raises next after two seconds.
+        // One kill clears this level; showClearPanel raises next after two seconds.
         if (Status5.died == 1)
         {
-            Invoke("lateaye", 2f);
+            Invoke("showClearPanel", 2f);
         }
 
         if (next == true) // For Countiue
@@ -187,7 +187,7 @@ public class TimerClass11 : MonoBehaviour
     {
         label = false;
     }
-    void lateaye()
+    void showClearPanel()
     {
         next = true;
     }

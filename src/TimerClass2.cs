@@ -166,7 +166,7 @@ public class TimerClass2 : MonoBehaviour
         // second delay before the panel is queued again on every GUI pass.
         if (Status5.died == 10 && myTimer > 0)
         {
-            Invoke("lateaye", 2f);
+            Invoke("showClearPanel", 2f);
         }
 
         if (next == true) // For Countiue
@@ -252,7 +252,7 @@ public class TimerClass2 : MonoBehaviour
     {
         label = false;
     }
-    void lateaye()
+    void showClearPanel()
     {
         next = true;
     }

@@ -80,11 +80,11 @@ public class TimerClass3 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Stays true on every frame after the fifth kill, so Invoke queues one more lateaye each
-		// frame; each only sets next to true, so the repeats do no harm.
+		// Stays true on every frame after the fifth kill, so Invoke queues one more showClearPanel
+		// each frame; each only sets next to true, so the repeats do no harm.
 		if(enemyLength == 5)
 		{
-			Invoke("lateaye",2f);	
+			Invoke("showClearPanel",2f);	
 		}
 		
 		// Gated on Score.isPausee, not on this class's isPausee; the pause menu sets timeScale to
@@ -187,7 +187,7 @@ public class TimerClass3 : MonoBehaviour
 		if(min)
 		{
 			GUI.Label(new Rect(Screen.width*0.3f,Screen.height *0.25f,Screen.width*20f,Screen.height*20f),"4 Seconds Added",guiSkin.customStyles[15]);
-			Invoke("abc",3f);	
+			Invoke("hideTimeAdded",3f);	
 		}
 
 
@@ -268,7 +268,7 @@ public class TimerClass3 : MonoBehaviour
 
 
 
-	void abc()
+	void hideTimeAdded()
 	{
 		min = false;
 	}
@@ -283,7 +283,7 @@ public class TimerClass3 : MonoBehaviour
 	{
 		label = false;
 	}
-	void lateaye()
+	void showClearPanel()
 	{
 		next = true;
 	}

@@ -58,11 +58,11 @@ public class TimerClass4 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Each frame at two kills queues another lateaye; the repeats only set next again, until
-		// the objective screen has replaced the win screen.
+		// Each frame at two kills queues another showClearPanel; the repeats only set next again,
+		// until the objective screen has replaced the win screen.
 		if(enemyLength == 2)
 		{
-			Invoke("lateaye",2f);	
+			Invoke("showClearPanel",2f);	
 		}
 
 		if(Input.GetKey(KeyCode.Z))
@@ -96,7 +96,7 @@ public class TimerClass4 : MonoBehaviour
 		if(min)
 		{
 			GUI.Label(new Rect(Screen.width*0.4f,Screen.height *0.3f,Screen.width*20f,Screen.height*20f),"4 Seconds Added",guiSkin.customStyles[15]);
-			Invoke("abc",3f);	
+			Invoke("hideTimeAdded",3f);	
 		}
 
 		if(next)
@@ -172,7 +172,7 @@ public class TimerClass4 : MonoBehaviour
 	}
 
 
-	void abc()
+	void hideTimeAdded()
 	{
 		min = false;
 	}
@@ -185,7 +185,7 @@ public class TimerClass4 : MonoBehaviour
 		Load();
 		Application.LoadLevel(Application.loadedLevel + 1);
 	}
-	void lateaye()
+	void showClearPanel()
 	{
 		if(!level_second)
 			next = true;

@@ -70,10 +70,10 @@ public class TimerClass5 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Each frame at four kills queues another lateaye; the repeats only set next again.
+		// Each frame at four kills queues another showClearPanel; the repeats only set next again.
 		if(enemyLength == 4)
 		{
-			Invoke("lateaye",2f);	
+			Invoke("showClearPanel",2f);	
 		}
 		
 		if(!Score.isPausee)
@@ -170,7 +170,7 @@ public class TimerClass5 : MonoBehaviour
 		if(min)
 		{
 			GUI.Label(new Rect(Screen.width*0.3f,Screen.height *0.25f,Screen.width*20f,Screen.height*20f),"4 Seconds Added",guiSkin.customStyles[15]);
-			Invoke("abc",3f);	
+			Invoke("hideTimeAdded",3f);	
 		}
 
 		if(next)
@@ -241,7 +241,7 @@ public class TimerClass5 : MonoBehaviour
 
 
 
-	void abc()
+	void hideTimeAdded()
 	{
 		min = false;
 	}
@@ -259,7 +259,7 @@ public class TimerClass5 : MonoBehaviour
 		Load();
 		Application.LoadLevel(Application.loadedLevel + 1);
 	}
-	void lateaye()
+	void showClearPanel()
 	{
 		next = true;
 	}

@@ -64,11 +64,11 @@ public AdmobMIRETRA_Interstitial x;
 	}
 	void Update()
 	{
-		// True on every frame while the count stays at 10, so lateaye is queued again each frame;
-		// each copy only sets next to true, so the repeats are harmless.
+		// True on every frame while the count stays at 10, so showClearPanel is queued again each
+		// frame; each copy only sets next to true, so the repeats are harmless.
 		if(enemyLength==10)
 		{
-            Invoke("lateaye", 2f);
+            Invoke("showClearPanel", 2f);
 				}
 		// Reads Score.isPausee, not this class's isPausee; with Time.timeScale at 0, deltaTime is
 		// 0 anyway, so the timer also stops through the pause menu.
@@ -150,7 +150,7 @@ public AdmobMIRETRA_Interstitial x;
         if (min)
         {
         	   GUI.Label (new Rect (Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20, Screen.height * 20), "4 Seconds Added",guiSkin.customStyles[15]);			
-            Invoke("abc", 3f);
+            Invoke("hideTimeAdded", 3f);
         }
         if (next) {
 				if(LevelClear){
@@ -209,7 +209,7 @@ if (isInMyTimer)
 		 }
 		}
     }
-    void abc()
+    void hideTimeAdded()
     {
         min = false;
     }
@@ -222,7 +222,7 @@ if (isInMyTimer)
 	{
 		label=false;
 	}
-	void lateaye()
+	void showClearPanel()
 	{
 		next = true; 
 	}

@@ -61,11 +61,11 @@ public AdmobMIRETRA_Interstitial x;
 	}
 	void Update()
 	{
-		// Re-queues lateaye on every frame while the count stays at 5; next only ever becomes
-		// true.
+		// Re-queues showClearPanel on every frame while the count stays at 5; next only ever
+		// becomes true.
 		if(enemyLength==5)
 		{
-			Invoke("lateaye", 2f);
+			Invoke("showClearPanel", 2f);
 		}
 		// This pause check reads Score's flag; the level's own pause stops the timer through
 		// timeScale instead.
@@ -143,7 +143,7 @@ public AdmobMIRETRA_Interstitial x;
         {
         	   GUI.Label (new Rect (Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20, Screen.height * 20), " 2 Seconds Added",guiSkin.customStyles[15]);
         
-            Invoke("abc", 3f);
+            Invoke("hideTimeAdded", 3f);
         }
 		if (next) {
 				if(LevelClear){
@@ -204,7 +204,7 @@ public AdmobMIRETRA_Interstitial x;
 		 }
 		}
     }
-    void abc()
+    void hideTimeAdded()
     {
         min = false;
     }
@@ -219,7 +219,7 @@ public AdmobMIRETRA_Interstitial x;
 	{
 		label=false;
 	}
-	void lateaye()
+	void showClearPanel()
 	{
 		next = true; 
 	}

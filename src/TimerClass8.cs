@@ -60,10 +60,11 @@ public AdmobMIRETRA_Interstitial x;
 	}
 	void Update()
 	{
-		// Queues lateaye on every frame once 10 is reached; repeated calls only set next again.
+		// Queues showClearPanel on every frame once 10 is reached; repeated calls only set next
+		// again.
 		if(enemyLength==10)
 		{
-			Invoke("lateaye", 2f);
+			Invoke("showClearPanel", 2f);
 		}
 		if(!(Score.isPausee))
 			myTimer -= Time.deltaTime;
@@ -139,7 +140,7 @@ public AdmobMIRETRA_Interstitial x;
         {
         	   GUI.Label (new Rect (Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20, Screen.height * 20), " 2 Seconds Added", guiSkin.customStyles[15]);
 				
-            Invoke("abc", 3f);
+            Invoke("hideTimeAdded", 3f);
         }
         if (next) {
 				if(LevelClear){
@@ -196,7 +197,7 @@ public AdmobMIRETRA_Interstitial x;
 		 }
 		}
     }
-    void abc()
+    void hideTimeAdded()
     {
         min = false;
     }
@@ -210,7 +211,7 @@ public AdmobMIRETRA_Interstitial x;
 	{
 		label=false;
 	}
-	void lateaye()
+	void showClearPanel()
 	{
 		next = true; 
 	}

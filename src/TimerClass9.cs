@@ -63,7 +63,7 @@ public class TimerClass9 : MonoBehaviour {
 		// Invoke is queued again on every frame while the count stays at 10. Each call only sets
 		// next, so the repeats end in the same state.
 		if (enemyLength == 10) {
-			Invoke ("lateaye",2f);
+			Invoke ("showClearPanel",2f);
 		}
 
 		// While Time.timeScale is 0, deltaTime is 0 too, so a pause from this class also stops the
@@ -142,7 +142,7 @@ public class TimerClass9 : MonoBehaviour {
 
 		if (min) {
 			GUI.Label (new Rect (Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20, Screen.height * 20), " 2 Seconds Added", guiSkin.customStyles [15]);
-			Invoke ("abc", 3f);
+			Invoke ("hideTimeAdded", 3f);
 		}
 		if (next) {
 			if (LevelClear) {
@@ -193,7 +193,7 @@ public class TimerClass9 : MonoBehaviour {
 			GUI.Label (new Rect (Screen.width * 0.11f, Screen.height * 0.16f, Screen.width * 3,Screen.height * 3), textTime, guiSkin.customStyles [15]);
 		}
 	}
-	void abc()
+	void hideTimeAdded()
 	{
 		min = false;
 	}
@@ -209,7 +209,7 @@ public class TimerClass9 : MonoBehaviour {
 	{
 		label = false;
 	}
-	void lateaye()
+	void showClearPanel()
 	{
 		next = true;
 	}
