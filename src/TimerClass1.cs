@@ -184,7 +184,7 @@ public class TimerClass1 : MonoBehaviour
     {
         PlayerPrefs.SetInt("LevelSel2", 2);
         // The loading spinner shows while the next scene loads.
-        Load_IndicatorClosed();
+        Load();
         Application.LoadLevel(Application.loadedLevel + 1);
     }
     void hideLabel()
@@ -195,7 +195,7 @@ public class TimerClass1 : MonoBehaviour
     {
         next = true;
     }
-    void Load_IndicatorClosed()
+    void Load()
     {
         Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Small);
         Handheld.StartActivityIndicator();

@@ -179,7 +179,7 @@ public class TimerClass11 : MonoBehaviour
     void load()
     {
         PlayerPrefs.SetInt("LevelSel5", 5);
-        Load_IndicatorClosed();
+        Load();
         // This assumes the following level comes next in the build order.
         Application.LoadLevel(Application.loadedLevel + 1);
     }
@@ -191,7 +191,7 @@ public class TimerClass11 : MonoBehaviour
     {
         next = true;
     }
-    void Load_IndicatorClosed()
+    void Load()
     {
         Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Small);
         Handheld.StartActivityIndicator();

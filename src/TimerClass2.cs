@@ -245,7 +245,7 @@ public class TimerClass2 : MonoBehaviour
     {
         // The saved LevelSel3 value of 3 matches this level's Level3Completed key.
         PlayerPrefs.SetInt("LevelSel3", 3);
-        Load_IndicatorClosed();
+        Load();
         Application.LoadLevel(Application.loadedLevel + 1);
     }
     void hideLabel()
@@ -256,7 +256,7 @@ public class TimerClass2 : MonoBehaviour
     {
         next = true;
     }
-    void Load_IndicatorClosed()
+    void Load()
     {
         Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Small);
         Handheld.StartActivityIndicator();
