@@ -51,7 +51,7 @@ public class TimerClass1 : MonoBehaviour
         label = true;
         // The ad object is looked up by name, so the scene must contain an object with that exact
         // name.
-        x = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>();
+        x = GameObject.Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>();
         next = false;
         player.SetActive(true);
         MissionComplete_bool = false;
