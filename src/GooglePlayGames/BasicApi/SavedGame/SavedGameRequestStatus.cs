@@ -1,5 +1,3 @@
-using GooglePlayGames.BasicApi.SavedGame;
-
 namespace GooglePlayGames.BasicApi.SavedGame
 {
     /// <summary>
